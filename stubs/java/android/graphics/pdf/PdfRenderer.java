@@ -16,10 +16,12 @@ import org.apache.pdfbox.rendering.ImageType;
 import org.apache.pdfbox.rendering.PDFRenderer;
 
 public final class PdfRenderer implements AutoCloseable {
+	private final ParcelFileDescriptor input;
 	private final PDDocument document;
 
-	/** Throws IOException when the file is not a PDF. */
+	/** Takes over input, which close() closes; throws IOException when the file is not a PDF. */
 	public PdfRenderer(ParcelFileDescriptor input) throws IOException {
+		this.input = input;
 		document = PDDocument.load(new FileInputStream(input.getFileDescriptor()));
 	}
 
@@ -37,6 +39,7 @@ public final class PdfRenderer implements AutoCloseable {
 	public void close() {
 		try {
 			document.close();
+			input.close();
 		} catch (IOException e) {
 			throw new IllegalStateException(e);
 		}
