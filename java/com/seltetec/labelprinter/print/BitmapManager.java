@@ -51,12 +51,11 @@ public class BitmapManager {
 	}
 
 	/** Floyd-Steinberg error diffusion of gray data, in place, to depth levels spread evenly over 0-255. */
-	public static void makeDiffusionImageData(byte[] ptr, int width, int height, int depth) {
-		final int step = 255 / (depth - 1);
+	public static void makeDiffusionImageData(byte[] ptr, int width, int height, final int depth) {
 		diffuse(ptr, width, height, new Quantizer() {
 			public int quantize(int value) {
-				int q = Math.round(Math.max(0, Math.min(255, value)) / (float) step) * step;
-				return Math.min(255, q);
+				int level = Math.round(Math.max(0, Math.min(255, value)) * (depth - 1) / 255f);
+				return level * 255 / (depth - 1);
 			}
 		});
 	}
