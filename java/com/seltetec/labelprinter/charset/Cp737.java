@@ -1,11 +1,7 @@
 package com.seltetec.labelprinter.charset;
 
-import java.nio.charset.Charset;
-import java.nio.charset.CharsetDecoder;
-import java.nio.charset.CharsetEncoder;
-
 /** The printer code page Cp737: ASCII, then the characters of bytes 0x80-0xFF below. */
-public class Cp737 extends Charset {
+public class Cp737 extends SingleByteCharset {
 	static final String TABLE =
 			"\u0391\u0392\u0393\u0394\u0395\u0396\u0397\u0398\u0399\u039a\u039b\u039c\u039d\u039e\u039f\u03a0"
 			+ "\u03a1\u03a3\u03a4\u03a5\u03a6\u03a7\u03a8\u03a9\u03b1\u03b2\u03b3\u03b4\u03b5\u03b6\u03b7\u03b8"
@@ -17,21 +13,6 @@ public class Cp737 extends Charset {
 			+ "\u038f\u00b1\u2265\u2264\u03aa\u03ab\u00f7\u2248\u00b0\u2219\u00b7\u221a\u207f\u00b2\u25a0\u00a0";
 
 	public Cp737() {
-		super("Cp737", null);
-	}
-
-	@Override
-	public boolean contains(Charset cs) {
-		return SingleByteCodec.contains(this, cs);
-	}
-
-	@Override
-	public CharsetDecoder newDecoder() {
-		return new SingleByteCodec.Decoder(this, TABLE);
-	}
-
-	@Override
-	public CharsetEncoder newEncoder() {
-		return new SingleByteCodec.Encoder(this, TABLE);
+		super("Cp737", TABLE);
 	}
 }

@@ -1,11 +1,7 @@
 package com.seltetec.labelprinter.charset;
 
-import java.nio.charset.Charset;
-import java.nio.charset.CharsetDecoder;
-import java.nio.charset.CharsetEncoder;
-
 /** The printer code page Cp775: ASCII, then the characters of bytes 0x80-0xFF below. */
-public class Cp775 extends Charset {
+public class Cp775 extends SingleByteCharset {
 	static final String TABLE =
 			"\u0106\u00fc\u00e9\u0101\u00e4\u0123\u00e5\u0107\u0142\u0113\u0156\u0157\u012b\u0179\u00c4\u00c5"
 			+ "\u00c9\u00e6\u00c6\u014d\u00f6\u0122\u00a2\u015a\u015b\u00d6\u00dc\u00f8\u00a3\u00d8\u00d7\u00a4"
@@ -17,21 +13,6 @@ public class Cp775 extends Charset {
 			+ "\u00ad\u00b1\u201c\u00be\u00b6\u00a7\u00f7\u201e\u00b0\u2219\u00b7\u00b9\u00b3\u00b2\u25a0\u00a0";
 
 	public Cp775() {
-		super("Cp775", null);
-	}
-
-	@Override
-	public boolean contains(Charset cs) {
-		return SingleByteCodec.contains(this, cs);
-	}
-
-	@Override
-	public CharsetDecoder newDecoder() {
-		return new SingleByteCodec.Decoder(this, TABLE);
-	}
-
-	@Override
-	public CharsetEncoder newEncoder() {
-		return new SingleByteCodec.Encoder(this, TABLE);
+		super("Cp775", TABLE);
 	}
 }

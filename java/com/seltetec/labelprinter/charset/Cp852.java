@@ -1,11 +1,7 @@
 package com.seltetec.labelprinter.charset;
 
-import java.nio.charset.Charset;
-import java.nio.charset.CharsetDecoder;
-import java.nio.charset.CharsetEncoder;
-
 /** The printer code page Cp852: ASCII, then the characters of bytes 0x80-0xFF below. */
-public class Cp852 extends Charset {
+public class Cp852 extends SingleByteCharset {
 	static final String TABLE =
 			"\u00c7\u00fc\u00e9\u00e2\u00e4\u016f\u0107\u00e7\u0142\u00eb\u0150\u0151\u00ee\u0179\u00c4\u0106"
 			+ "\u00c9\u0139\u013a\u00f4\u00f6\u013d\u013e\u015a\u015b\u00d6\u00dc\u0164\u0165\u0141\u00d7\u010d"
@@ -17,21 +13,6 @@ public class Cp852 extends Charset {
 			+ "\u00ad\u02dd\u02db\u02c7\u02d8\u00a7\u00f7\u00b8\u00b0\u00a8\u02d9\u0171\u0158\u0159\u25a0\u00a0";
 
 	public Cp852() {
-		super("Cp852", null);
-	}
-
-	@Override
-	public boolean contains(Charset cs) {
-		return SingleByteCodec.contains(this, cs);
-	}
-
-	@Override
-	public CharsetDecoder newDecoder() {
-		return new SingleByteCodec.Decoder(this, TABLE);
-	}
-
-	@Override
-	public CharsetEncoder newEncoder() {
-		return new SingleByteCodec.Encoder(this, TABLE);
+		super("Cp852", TABLE);
 	}
 }

@@ -1,11 +1,7 @@
 package com.seltetec.labelprinter.charset;
 
-import java.nio.charset.Charset;
-import java.nio.charset.CharsetDecoder;
-import java.nio.charset.CharsetEncoder;
-
 /** The printer code page Cp855: ASCII, then the characters of bytes 0x80-0xFF below. */
-public class Cp855 extends Charset {
+public class Cp855 extends SingleByteCharset {
 	static final String TABLE =
 			"\u0452\u0402\u0453\u0403\u0451\u0401\u0454\u0404\u0455\u0405\u0456\u0406\u0457\u0407\u0458\u0408"
 			+ "\u0459\u0409\u045a\u040a\u045b\u040b\u045c\u040c\u045e\u040e\u045f\u040f\u044e\u042e\u044a\u042a"
@@ -17,21 +13,6 @@ public class Cp855 extends Charset {
 			+ "\u00ad\u044b\u042b\u0437\u0417\u0448\u0428\u044d\u042d\u0449\u0429\u0447\u0427\u00a7\u25a0\u00a0";
 
 	public Cp855() {
-		super("Cp855", null);
-	}
-
-	@Override
-	public boolean contains(Charset cs) {
-		return SingleByteCodec.contains(this, cs);
-	}
-
-	@Override
-	public CharsetDecoder newDecoder() {
-		return new SingleByteCodec.Decoder(this, TABLE);
-	}
-
-	@Override
-	public CharsetEncoder newEncoder() {
-		return new SingleByteCodec.Encoder(this, TABLE);
+		super("Cp855", TABLE);
 	}
 }

@@ -1,11 +1,7 @@
 package com.seltetec.labelprinter.charset;
 
-import java.nio.charset.Charset;
-import java.nio.charset.CharsetDecoder;
-import java.nio.charset.CharsetEncoder;
-
 /** The printer code page Cp860: ASCII, then the characters of bytes 0x80-0xFF below. */
-public class Cp860 extends Charset {
+public class Cp860 extends SingleByteCharset {
 	static final String TABLE =
 			"\u00c7\u00fc\u00e9\u00e2\u00e3\u00e0\u00c1\u00e7\u00ea\u00ca\u00e8\u00cd\u00d4\u00ec\u00c3\u00c2"
 			+ "\u00c9\u00c0\u00c8\u00f4\u00f5\u00f2\u00da\u00f9\u00cc\u00d5\u00dc\u00a2\u00a3\u00d9\u20a7\u00d3"
@@ -17,21 +13,6 @@ public class Cp860 extends Charset {
 			+ "\u2261\u00b1\u2265\u2264\u2320\u2321\u00f7\u2248\u00b0\u2219\u00b7\u221a\u207f\u00b2\u25a0\u00a0";
 
 	public Cp860() {
-		super("Cp860", null);
-	}
-
-	@Override
-	public boolean contains(Charset cs) {
-		return SingleByteCodec.contains(this, cs);
-	}
-
-	@Override
-	public CharsetDecoder newDecoder() {
-		return new SingleByteCodec.Decoder(this, TABLE);
-	}
-
-	@Override
-	public CharsetEncoder newEncoder() {
-		return new SingleByteCodec.Encoder(this, TABLE);
+		super("Cp860", TABLE);
 	}
 }

@@ -8,18 +8,34 @@ import java.nio.charset.CharsetEncoder;
 import java.nio.charset.CoderResult;
 
 /**
- * The decoder and encoder of a single-byte printer code page. Bytes 0x00-0x7F are ASCII; bytes
- * 0x80-0xFF follow a table of 128 characters, where U+FFFD marks a byte that has no character.
+ * A single-byte printer code page, with its shared table-driven decoder and encoder. Bytes
+ * 0x00-0x7F are ASCII; bytes 0x80-0xFF follow a table of 128 characters, where U+FFFD marks a
+ * byte that has no character.
  */
-final class SingleByteCodec {
+abstract class SingleByteCharset extends Charset {
 	static final char UNMAPPED = '\uFFFD';
 
-	private SingleByteCodec() {
+	private final String table;
+
+	SingleByteCharset(String name, String table) {
+		super(name, null);
+		this.table = table;
 	}
 
 	/** True for the same charset and for US-ASCII, which every page holds. */
-	static boolean contains(Charset page, Charset cs) {
-		return cs != null && (page.equals(cs) || cs.name().equals("US-ASCII"));
+	@Override
+	public boolean contains(Charset cs) {
+		return cs != null && (equals(cs) || cs.name().equals("US-ASCII"));
+	}
+
+	@Override
+	public CharsetDecoder newDecoder() {
+		return new Decoder(this, table);
+	}
+
+	@Override
+	public CharsetEncoder newEncoder() {
+		return new Encoder(this, table);
 	}
 
 	static final class Decoder extends CharsetDecoder {
