@@ -70,10 +70,6 @@ public final class Bitmap {
 		return pixels[y * width + x];
 	}
 
-	public void setPixel(int x, int y, int color) {
-		pixels[y * width + x] = color;
-	}
-
 	public void getPixels(int[] dst, int offset, int stride, int x, int y, int w, int h) {
 		for (int row = 0; row < h; row++)
 			System.arraycopy(pixels, (y + row) * width + x, dst, offset + row * stride, w);
