@@ -51,12 +51,10 @@ public class BitmapManager {
 	}
 
 	/** Floyd-Steinberg error diffusion of gray data, in place, to depth levels spread evenly over 0-255. */
-	public static void makeDiffusionImageData(byte[] ptr, int width, int height, final int depth) {
-		diffuse(ptr, width, height, new Quantizer() {
-			public int quantize(int value) {
-				int level = Math.round(Math.max(0, Math.min(255, value)) * (depth - 1) / 255f);
-				return level * 255 / (depth - 1);
-			}
+	public static void makeDiffusionImageData(byte[] ptr, int width, int height, int depth) {
+		diffuse(ptr, width, height, value -> {
+			int level = Math.round(Math.max(0, Math.min(255, value)) * (depth - 1) / 255f);
+			return level * 255 / (depth - 1);
 		});
 	}
 
@@ -112,14 +110,10 @@ public class BitmapManager {
 	}
 
 	/** A new bitmap of opaque black and white pixels, Floyd-Steinberg dithered with threshold level. */
-	public static Bitmap floydSteinberg(Bitmap src, final int level) {
+	public static Bitmap floydSteinberg(Bitmap src, int level) {
 		int width = src.getWidth(), height = src.getHeight();
 		byte[] gray = grayData(src);
-		diffuse(gray, width, height, new Quantizer() {
-			public int quantize(int value) {
-				return value < level ? 0 : 255;
-			}
-		});
+		diffuse(gray, width, height, value -> value < level ? 0 : 255);
 		int[] pixels = new int[width * height];
 		for (int i = 0; i < pixels.length; i++)
 			pixels[i] = gray[i] == 0 ? 0xff000000 : 0xffffffff;
