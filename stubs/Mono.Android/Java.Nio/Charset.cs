@@ -9,8 +9,6 @@ namespace Java.Nio.Charset {
 	public class Charset : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/nio/charset/Charset", typeof (Charset));
 
-		internal static IntPtr class_ref => _members.JniPeerType.PeerReference.Handle;
-
 		public override JniPeerMembers JniPeerMembers => _members;
 
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
