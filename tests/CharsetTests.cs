@@ -36,6 +36,8 @@ public class CharsetTests {
 		// 0x81 has no character in Windows-1252.
 		Assert.Equal ("\uFFFDé", Decode (new Windows1252 (), 0x81, 0xE9));
 		Assert.Equal ("\uFFFD", CodePageManager.GetStrings (new byte[] { 0x81 }, 1252));
+		// A character outside the BMP is one character, so it becomes one '?'.
+		Assert.Equal (new byte[] { 0x41, 0x3F, 0x42 }, CodePageManager.GetBytes ("A\U0001F600B", 437));
 	}
 
 	[Fact]

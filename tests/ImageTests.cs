@@ -42,11 +42,12 @@ public class ImageTests {
 	}
 
 	[Fact]
-	public void GrayWeighsTheChannelsTreatsTransparentAsWhiteAndAutoLevelStretches ()
+	public void GrayWeighsTheChannelsBlendsTransparencyOverWhiteAndAutoLevelStretches ()
 	{
-		byte[] rgba = { 255, 0, 0, 255, 0, 0, 0, 0, 0, 255, 0, 255 };
-		BitmapManager.ConvertToGray (rgba, 3, 1, false);
-		Assert.Equal (new byte[] { 76, 255, 149 }, rgba [..3]);
+		// Red, transparent, green, and black at a quarter opacity.
+		byte[] rgba = { 255, 0, 0, 255, 0, 0, 0, 0, 0, 255, 0, 255, 0, 0, 0, 64 };
+		BitmapManager.ConvertToGray (rgba, 4, 1, false);
+		Assert.Equal (new byte[] { 76, 255, 149, 191 }, rgba [..4]);
 
 		byte[] dim = { 100, 100, 100, 255, 150, 150, 150, 255, 200, 200, 200, 255 };
 		BitmapManager.ConvertToGray (dim, 3, 1, true);

@@ -25,6 +25,17 @@ public class PdfTests {
 	}
 
 	[Fact]
+	public void ARotatedPageIsRenderedAsShown ()
+	{
+		// 200 x 100 points turned a quarter clockwise; its left quarter is black, and shows on top.
+		var rotated = System.IO.Path.Combine (AppContext.BaseDirectory, "data", "rotated.pdf");
+		var page = PDFDataManager.GetBitmaptoPDFPages (Context, rotated, 1)!;
+		Assert.Equal ((100, 200), (page.Width, page.Height));
+		Assert.Equal (unchecked ((int) 0xFF000000), page.GetPixel (50, 25));
+		Assert.Equal (-1, page.GetPixel (50, 150));
+	}
+
+	[Fact]
 	public void ARelativeNameIsTakenUnderTheFilesFolder ()
 	{
 		var relative = System.IO.Path.GetRelativePath (Environment.CurrentDirectory, Pdf);

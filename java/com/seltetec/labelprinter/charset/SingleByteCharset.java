@@ -78,7 +78,8 @@ abstract class SingleByteCharset extends Charset {
 				char c = in.get(in.position());
 				int index = c < 0x80 || c == UNMAPPED ? -1 : table.indexOf(c);
 				if (c >= 0x80 && index < 0)
-					return CoderResult.unmappableForLength(1);
+					return CoderResult.unmappableForLength(Character.isHighSurrogate(c) && in.remaining() > 1
+							&& Character.isLowSurrogate(in.get(in.position() + 1)) ? 2 : 1);
 				out.put(c < 0x80 ? (byte) c : (byte) (0x80 + index));
 				in.position(in.position() + 1);
 			}

@@ -35,12 +35,15 @@ public class BitmapManager {
 		return out;
 	}
 
-	/** Writes the gray data of RGBA pixels into ptr; doAutoLevel stretches the gray range that occurs to 0-255. */
+	/**
+	 * Writes the gray data of RGBA pixels, as printed on white paper, into ptr; doAutoLevel stretches
+	 * the gray range that occurs to 0-255.
+	 */
 	public static void convertToGray(byte[] ptr, int width, int height, boolean doAutoLevel) {
 		int n = width * height, min = 255, max = 0;
 		for (int i = 0; i < n; i++) {
 			int r = ptr[i * 4] & 0xff, g = ptr[i * 4 + 1] & 0xff, b = ptr[i * 4 + 2] & 0xff, a = ptr[i * 4 + 3] & 0xff;
-			int gray = a == 0 ? 255 : (299 * r + 587 * g + 114 * b) / 1000;
+			int gray = 255 - (255 - (299 * r + 587 * g + 114 * b) / 1000) * a / 255;
 			ptr[i] = (byte) gray;
 			min = Math.min(min, gray);
 			max = Math.max(max, gray);

@@ -53,10 +53,11 @@ public final class PdfRenderer implements AutoCloseable {
 
 		private Page(int index) {
 			this.index = index;
-			this.box = document.getPage(index).getCropBox();
+			PDRectangle crop = document.getPage(index).getCropBox();
+			this.box = document.getPage(index).getRotation() % 180 == 0 ? crop : new PDRectangle(crop.getHeight(), crop.getWidth());
 		}
 
-		/** The page width in points. */
+		/** The page width in points, as the page is shown (turned by its rotation). */
 		public int getWidth() {
 			return Math.round(box.getWidth());
 		}
