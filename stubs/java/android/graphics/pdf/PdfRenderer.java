@@ -11,6 +11,7 @@ import java.awt.image.BufferedImage;
 import java.io.FileInputStream;
 import java.io.IOException;
 import org.apache.pdfbox.pdmodel.PDDocument;
+import org.apache.pdfbox.pdmodel.PDPage;
 import org.apache.pdfbox.pdmodel.common.PDRectangle;
 import org.apache.pdfbox.rendering.ImageType;
 import org.apache.pdfbox.rendering.PDFRenderer;
@@ -53,8 +54,9 @@ public final class PdfRenderer implements AutoCloseable {
 
 		private Page(int index) {
 			this.index = index;
-			PDRectangle crop = document.getPage(index).getCropBox();
-			this.box = document.getPage(index).getRotation() % 180 == 0 ? crop : new PDRectangle(crop.getHeight(), crop.getWidth());
+			PDPage page = document.getPage(index);
+			PDRectangle crop = page.getCropBox();
+			this.box = page.getRotation() % 180 == 0 ? crop : new PDRectangle(crop.getHeight(), crop.getWidth());
 		}
 
 		/** The page width in points, as the page is shown (turned by its rotation). */
