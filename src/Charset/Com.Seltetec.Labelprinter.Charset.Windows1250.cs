@@ -77,8 +77,7 @@ namespace Com.Seltetec.Labelprinter.Charset
             global::Com.Seltetec.Labelprinter.Charset.Windows1250 __this = global::Java.Lang.Object.GetObject<global::Com.Seltetec.Labelprinter.Charset.Windows1250> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // The argument can be a null Java reference, so p0 may be null.
             global::Java.Nio.Charset.Charset? p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.Charset.Charset> (native_p0, JniHandleOwnership.DoNotTransfer);
-            bool __ret = __this.Contains (p0);
-            return __ret;
+            return __this.Contains (p0);
         }
 #pragma warning restore 0169
 
@@ -92,8 +91,7 @@ namespace Com.Seltetec.Labelprinter.Charset
             JniArgumentValue* __args = stackalloc JniArgumentValue [1];
             // A null argument is passed to Java as a null reference.
             __args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-            var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
-            return __rm;
+            return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
         }
 
         static Delegate cb_newDecoder;

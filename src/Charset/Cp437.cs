@@ -83,8 +83,7 @@ namespace Com.Seltetec.Labelprinter.Charset {
 		{
 			global::Com.Seltetec.Labelprinter.Charset.Cp437 __this = global::Java.Lang.Object.GetObject<global::Com.Seltetec.Labelprinter.Charset.Cp437> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Java.Nio.Charset.Charset p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.Charset.Charset> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			bool __ret = __this.Contains (p0);
-			return __ret;
+			return __this.Contains (p0);
 		}
 #pragma warning restore 0169
 

@@ -79,8 +79,7 @@ namespace Com.Seltetec.Labelprinter.Charset
 			// JNI arguments are borrowed, so DoNotTransfer is used; a zero handle yields a null
 			// p0.
 			global::Java.Nio.Charset.Charset p0 = global::Java.Lang.Object.GetObject<Java.Nio.Charset.Charset> (native_p0, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.Contains (p0);
-			return __ret;
+			return __this.Contains (p0);
 		}
 #pragma warning restore 0169
 
@@ -93,8 +92,7 @@ namespace Com.Seltetec.Labelprinter.Charset
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			// The id must match the Java name and JNI signature exactly, or the method lookup
 			// fails at call time.
-			var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod ("contains.(Ljava/nio/charset/Charset;)Z", this, __args);
-			return __rm;
+			return _members.InstanceMethods.InvokeVirtualBooleanMethod ("contains.(Ljava/nio/charset/Charset;)Z", this, __args);
 		}
 
 		private static Delegate cb_newDecoder;

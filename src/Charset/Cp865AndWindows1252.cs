@@ -56,8 +56,7 @@ namespace Com.Seltetec.Labelprinter.Charset
 			if (Handle != IntPtr.Zero)
 				return;
 
-			JniObjectReference __o;
-			__o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			// The local reference is handed over so the peer owns it from here on; it must be set
 			// before FinishCreateInstance, which works on this peer.
 			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
@@ -79,8 +78,7 @@ namespace Com.Seltetec.Labelprinter.Charset
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Seltetec.Labelprinter.Charset.Cp865AndWindows1252> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.Charset.Charset> (native_p0, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.Contains (p0);
-			return __ret;
+			return __this.Contains (p0);
 		}
 
 #pragma warning disable 0169
@@ -125,9 +123,7 @@ namespace Com.Seltetec.Labelprinter.Charset
 			// to the Java contains method.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 
-			bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
-
-			return __rm;
+			return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.seltetec.labelprinter.charset']/class[@name='Cp865AndWindows1252']/method[@name='newDecoder' and count(parameter)=0]"

@@ -113,8 +113,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 			// Plain int in and int out; no references are created, so nothing needs freeing.
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (width);
-			var __rm = _members.StaticMethods.InvokeInt32Method ("bytesOfWidth.(I)I", __args);
-			return __rm;
+			return _members.StaticMethods.InvokeInt32Method ("bytesOfWidth.(I)I", __args);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.seltetec.labelprinter.print']/class[@name='BitmapManager']/method[@name='convertToGray' and count(parameter)=4 and parameter[1][@type='byte[]'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='boolean']]"
@@ -163,8 +162,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 			__args [0] = new JniArgumentValue ((object) bitmap == null ? IntPtr.Zero : ((global::Java.Lang.Object) bitmap).Handle);
 			__args [1] = new JniArgumentValue (width);
-			var __rm = _members.StaticMethods.InvokeInt32Method ("getBitmapHeight.(Landroid/graphics/Bitmap;I)I", __args);
-			return __rm;
+			return _members.StaticMethods.InvokeInt32Method ("getBitmapHeight.(Landroid/graphics/Bitmap;I)I", __args);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.seltetec.labelprinter.print']/class[@name='BitmapManager']/method[@name='log' and count(parameter)=1 and parameter[1][@type='int']]"

@@ -85,8 +85,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				__args [1] = new JniArgumentValue (native_fileName);
-				var __rm = _members.StaticMethods.InvokeInt32Method ("getCountPDFPages.(Landroid/content/Context;Ljava/lang/String;)I", __args);
-				return __rm;
+				return _members.StaticMethods.InvokeInt32Method ("getCountPDFPages.(Landroid/content/Context;Ljava/lang/String;)I", __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_fileName);
 			}
