@@ -98,7 +98,7 @@ namespace Com.Seltetec.Labelprinter.Charset {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			// A null charset goes to Java as a null reference; how that is handled is left to the
 			// Java method.
-			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 			return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 		}
 

@@ -89,7 +89,7 @@ namespace Com.Seltetec.Labelprinter.Charset
 		{
 			var __args = stackalloc JniArgumentValue [1];
 			// A null charset is passed as a zero handle, which Java sees as null.
-			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			// The id must match the Java name and JNI signature exactly, or the method lookup
 			// fails at call time.
 			return _members.InstanceMethods.InvokeVirtualBooleanMethod ("contains.(Ljava/nio/charset/Charset;)Z", this, __args);

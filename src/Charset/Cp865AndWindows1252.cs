@@ -121,7 +121,7 @@ namespace Com.Seltetec.Labelprinter.Charset
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			// A null charset is passed to Java as a null reference, so how null is handled is up
 			// to the Java contains method.
-			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 
 			return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 		}

@@ -63,7 +63,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				// A null bitmap is passed to Java as a null reference rather than raising here;
 				// what Java then does is up to the Java side.
-				__args [0] = new JniArgumentValue ((object) bitmap == null ? IntPtr.Zero : ((global::Java.Lang.Object) bitmap).Handle);
+				__args [0] = new JniArgumentValue (bitmap == null ? IntPtr.Zero : bitmap.Handle);
 				__args [1] = new JniArgumentValue (native_strFilePath);
 				__args [2] = new JniArgumentValue (native_filename);
 				_members.StaticMethods.InvokeVoidMethod ("SaveBitmapToFileCache.(Landroid/graphics/Bitmap;Ljava/lang/String;Ljava/lang/String;)V", __args);
@@ -80,7 +80,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 			// The bitmap, sizes and flags are passed through as they are, so width and level must
 			// be in the ranges the Java method accepts.
 			JniArgumentValue* __args = stackalloc JniArgumentValue [5];
-			__args [0] = new JniArgumentValue ((object) bitmap == null ? IntPtr.Zero : ((global::Java.Lang.Object) bitmap).Handle);
+			__args [0] = new JniArgumentValue (bitmap == null ? IntPtr.Zero : bitmap.Handle);
 			__args [1] = new JniArgumentValue (width);
 			__args [2] = new JniArgumentValue (level);
 			__args [3] = new JniArgumentValue (escStar);
@@ -98,7 +98,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 			// The buffer is handed over by reference, so Java reads the live ByteBuffer, not a
 			// copy.
 			JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-			__args [0] = new JniArgumentValue ((object) buffer == null ? IntPtr.Zero : ((global::Java.Lang.Object) buffer).Handle);
+			__args [0] = new JniArgumentValue (buffer == null ? IntPtr.Zero : buffer.Handle);
 			__args [1] = new JniArgumentValue (size);
 			__args [2] = new JniArgumentValue (widthOfImage);
 			__args [3] = new JniArgumentValue (heightOfImage);
@@ -147,7 +147,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 			// Returns a new managed wrapper for the Bitmap Java returns; a null Java result gives
 			// a null Bitmap.
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-			__args [0] = new JniArgumentValue ((object) src == null ? IntPtr.Zero : ((global::Java.Lang.Object) src).Handle);
+			__args [0] = new JniArgumentValue (src == null ? IntPtr.Zero : src.Handle);
 			__args [1] = new JniArgumentValue (level);
 			var __rm = _members.StaticMethods.InvokeObjectMethod ("floydSteinberg.(Landroid/graphics/Bitmap;I)Landroid/graphics/Bitmap;", __args);
 			return global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -160,7 +160,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 			// Only the bitmap reference and an int are passed, so no local references need
 			// releasing afterwards.
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-			__args [0] = new JniArgumentValue ((object) bitmap == null ? IntPtr.Zero : ((global::Java.Lang.Object) bitmap).Handle);
+			__args [0] = new JniArgumentValue (bitmap == null ? IntPtr.Zero : bitmap.Handle);
 			__args [1] = new JniArgumentValue (width);
 			return _members.StaticMethods.InvokeInt32Method ("getBitmapHeight.(Landroid/graphics/Bitmap;I)I", __args);
 		}

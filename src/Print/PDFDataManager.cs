@@ -62,7 +62,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				// A null context is passed as a null Java reference; the Java side decides how it
 				// handles that.
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_fileName);
 				__args [2] = new JniArgumentValue (page);
 				// page is passed as it is; this wrapper does no range check against the page
@@ -83,7 +83,7 @@ namespace Com.Seltetec.Labelprinter.Print {
 			IntPtr native_fileName = JNIEnv.NewString (fileName);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_fileName);
 				return _members.StaticMethods.InvokeInt32Method ("getCountPDFPages.(Landroid/content/Context;Ljava/lang/String;)I", __args);
 			} finally {

@@ -18,19 +18,19 @@ namespace Com.Seltetec.Labelprinter.Property {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.seltetec.labelprinter.property']/class[@name='CodePageManager']/field[@name='DOUBLE_BYTE_FONT_CHINESE_BIG5']"
 		[Register ("DOUBLE_BYTE_FONT_CHINESE_BIG5")]
-		public const sbyte DoubleByteFontChineseBig5 = (sbyte) 125;
+		public const sbyte DoubleByteFontChineseBig5 = 125;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.seltetec.labelprinter.property']/class[@name='CodePageManager']/field[@name='DOUBLE_BYTE_FONT_CHINESE_GB2312']"
 		[Register ("DOUBLE_BYTE_FONT_CHINESE_GB2312")]
-		public const sbyte DoubleByteFontChineseGb2312 = (sbyte) 126;
+		public const sbyte DoubleByteFontChineseGb2312 = 126;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.seltetec.labelprinter.property']/class[@name='CodePageManager']/field[@name='DOUBLE_BYTE_FONT_JAPANESE']"
 		[Register ("DOUBLE_BYTE_FONT_JAPANESE")]
-		public const sbyte DoubleByteFontJapanese = (sbyte) 127;
+		public const sbyte DoubleByteFontJapanese = 127;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.seltetec.labelprinter.property']/class[@name='CodePageManager']/field[@name='DOUBLE_BYTE_FONT_KOREAN']"
 		[Register ("DOUBLE_BYTE_FONT_KOREAN")]
-		public const sbyte DoubleByteFontKorean = (sbyte) 124;
+		public const sbyte DoubleByteFontKorean = 124;
 		/// <summary>
 		/// One peer-member table per class; its JNI name must match the Register attribute exactly
 		/// or every method lookup fails at run time.
