@@ -52,16 +52,13 @@ namespace Com.Seltetec.Labelprinter.Charset {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				// Creating in two steps lets a managed subclass be registered before the Java
-				// constructor runs, so overrides called during construction reach managed code.
-				var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				// The new local reference is handed to this wrapper, which becomes its owner;
-				// nothing else may delete it.
-				SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
-			} finally {
-			}
+			// Creating in two steps lets a managed subclass be registered before the Java
+			// constructor runs, so overrides called during construction reach managed code.
+			var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			// The new local reference is handed to this wrapper, which becomes its owner;
+			// nothing else may delete it.
+			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 
 		static Delegate cb_contains_Ljava_nio_charset_Charset_;
@@ -124,12 +121,9 @@ namespace Com.Seltetec.Labelprinter.Charset {
 		public override unsafe global::Java.Nio.Charset.CharsetDecoder NewDecoder ()
 		{
 			const string __id = "newDecoder.()Ljava/nio/charset/CharsetDecoder;";
-			try {
-				// The returned local reference passes to the managed wrapper through
-				// TransferLocalRef, so it is released exactly once.
-				return global::Java.Lang.Object.GetObject<global::Java.Nio.Charset.CharsetDecoder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
-			} finally {
-			}
+			// The returned local reference passes to the managed wrapper through
+			// TransferLocalRef, so it is released exactly once.
+			return global::Java.Lang.Object.GetObject<global::Java.Nio.Charset.CharsetDecoder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate cb_newEncoder;
@@ -152,10 +146,7 @@ namespace Com.Seltetec.Labelprinter.Charset {
 		public override unsafe global::Java.Nio.Charset.CharsetEncoder NewEncoder ()
 		{
 			const string __id = "newEncoder.()Ljava/nio/charset/CharsetEncoder;";
-			try {
-				return global::Java.Lang.Object.GetObject<global::Java.Nio.Charset.CharsetEncoder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
-			} finally {
-			}
+			return global::Java.Lang.Object.GetObject<global::Java.Nio.Charset.CharsetEncoder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 
 	}

@@ -41,12 +41,9 @@ namespace Com.Seltetec.Labelprinter.Connectivity {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
-			} finally {
-			}
+			var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.seltetec.labelprinter.connectivity']/class[@name='BluetoothLEGattAttributes']/method[@name='lookup' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"

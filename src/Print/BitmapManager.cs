@@ -43,12 +43,9 @@ namespace Com.Seltetec.Labelprinter.Print {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
-			} finally {
-			}
+			var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.seltetec.labelprinter.print']/class[@name='BitmapManager']/method[@name='SaveBitmapToFileCache' and count(parameter)=3 and parameter[1][@type='android.graphics.Bitmap'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"

@@ -67,14 +67,11 @@ namespace Com.Seltetec.Labelprinter.Property {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				// The Java object is created first, then adopted as a local reference, then its
-				// constructor runs; FinishCreateInstance needs the handle already set.
-				var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
-			} finally {
-			}
+			// The Java object is created first, then adopted as a local reference, then its
+			// constructor runs; FinishCreateInstance needs the handle already set.
+			var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.seltetec.labelprinter.property']/class[@name='CodePageManager']/method[@name='getBytes' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='int']]"
