@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Android.Runtime;
 using Java.Interop;
 
@@ -7,7 +6,7 @@ namespace Com.Seltetec.Labelprinter.Charset
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.seltetec.labelprinter.charset']/class[@name='Cp862']"
 	[global::Android.Runtime.Register ("com/seltetec/labelprinter/charset/Cp862", DoNotGenerateAcw=true)]
-	public class Cp862 : global::Java.Nio.Charset.Charset, global::Java.Interop.IJavaPeerable {
+	public class Cp862 : global::Java.Nio.Charset.Charset {
 
 		/// <summary>
 		/// Handle of the Java class com/seltetec/labelprinter/charset/Cp862, taken from _members so
